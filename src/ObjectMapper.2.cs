@@ -101,6 +101,16 @@ namespace csdb
                         return new CSSprintAssignment(handle);
                     case eClassType.Issue:
                         return new CSIssue(handle);
+                    case eClassType.ExtraAvailability:
+                        return new CSDailyAvailability(handle);
+                    case eClassType.Collection:
+                        return new CSCollection(handle);
+                    case eClassType.Configuration:
+                        return new CSConfiguration(handle);
+                    case eClassType.FileInclude:
+                        return new CSFileInclude(handle);
+                    case eClassType.StoredObject:
+                        return new CSStoredObject(handle);
                     default:
                         // The handle is released here because no wrapper will own it.
                         CDLLFunctions.releaseHandle(handle);
