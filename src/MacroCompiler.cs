@@ -88,7 +88,7 @@ namespace csdb
 			cp.TreatWarningsAsErrors = false;
 			cp.OutputAssembly = getTargetFile( dir );
 
-			cp.ReferencedAssemblies.Add( "System.IO.dll" );
+			cp.ReferencedAssemblies.Add( Assembly.Load( "System.IO" ).Location );
 			// References this assembly so macros can derive from MopsMacro and use the csdb
 			// wrappers.
 			cp.ReferencedAssemblies.Add( Assembly.GetExecutingAssembly().Location );
