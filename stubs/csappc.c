@@ -99,10 +99,11 @@ static void setStr(H h, const char *key, const C16 *s)
 
 static H create(H h, int i, uint32_t type) { Obj *o = newObj(type, O(h)); push(&O(h)->lists[i], o); changed = 1; return (H)o; }
 static H at(List *l, uint32_t i) { return i < l->n ? (H)l->at[i] : 0; }
+static void drop(List *l, uint32_t i) { memmove(l->at + i, l->at + i + 1, (--l->n - i) * sizeof(Obj *)); }
 static int removeFrom(List *l, Obj *o)
 {
 	for (uint32_t i = 0; i < l->n; i++)
-		if (l->at[i] == o) { memmove(l->at + i, l->at + i + 1, (--l->n - i) * sizeof(Obj *)); changed = 1; return 1; }
+		if (l->at[i] == o) { drop(l, i); changed = 1; return 1; }
 	return 0;
 }
 static H collection(List *l)
@@ -227,7 +228,7 @@ void add_Collection(H h, H o) { push(&O(h)->lists[0], O(o)); }
 void addCollection_Collection(H h, H c) { for (uint32_t i = 0; i < O(c)->lists[0].n; i++) add_Collection(h, (H)O(c)->lists[0].at[i]); }
 uint32_t getCount_Collection(H h) { return O(h)->lists[0].n; }
 H getAt_Collection(H h, uint32_t i) { return at(&O(h)->lists[0], i); }
-void removeAt_Collection(H h, uint32_t i) { List *l = &O(h)->lists[0]; if (i < l->n) memmove(l->at + i, l->at + i + 1, (--l->n - i) * sizeof(Obj *)); }
+void removeAt_Collection(H h, uint32_t i) { if (i < O(h)->lists[0].n) drop(&O(h)->lists[0], i); }
 void sortNames_Collection(H h)
 {
 	List *l = &O(h)->lists[0];
