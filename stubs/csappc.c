@@ -89,6 +89,7 @@ static Val *val(H h, const char *key)
 static double num(H h, const char *key) { return val(h, key)->num; }
 static void setNum(H h, const char *key, double x) { val(h, key)->num = x; changed = 1; }
 static C16 *str(H h, const char *key) { return dup16(val(h, key)->str); }
+static const C16 *name(Obj *o) { return val((H)o, "Name")->str; }
 static void setStr(H h, const char *key, const C16 *s)
 {
 	Val *v = val(h, key);
@@ -106,32 +107,24 @@ static int removeFrom(List *l, Obj *o)
 		if (l->at[i] == o) { drop(l, i); changed = 1; return 1; }
 	return 0;
 }
-static H collection(List *l)
+static void append(List *to, const List *from) { for (uint32_t i = 0; i < from->n; i++) push(to, from->at[i]); }
+static H collection(List *l) { Obj *c = newObj(32, NULL); append(&c->lists[0], l); return (H)c; }
+static H find(List *l, const C16 *s)
 {
-	Obj *c = newObj(32, NULL);
-	for (uint32_t i = 0; i < l->n; i++) push(&c->lists[0], l->at[i]);
-	return (H)c;
-}
-static H find(List *l, const C16 *name)
-{
-	for (uint32_t i = 0; i < l->n; i++) {
-		C16 *n = str((H)l->at[i], "Name");
-		int same = !cmp16(n, name);
-		free(n);
-		if (same) return (H)l->at[i];
-	}
+	for (uint32_t i = 0; i < l->n; i++)
+		if (!cmp16(name(l->at[i]), s)) return (H)l->at[i];
 	return 0;
 }
 static C16 *path(Obj *o)
 {
-	C16 *up = o->parent ? path(o->parent) : NULL, *name = str((H)o, "Name");
-	size_t a = len16(up), b = len16(name);
+	C16 *up = o->parent ? path(o->parent) : NULL;
+	const C16 *own = name(o);
+	size_t a = len16(up), b = len16(own);
 	C16 *p = malloc((a + b + 2) * sizeof(C16));
 	if (up) memcpy(p, up, a * sizeof(C16)), p[a++] = '/';
-	memcpy(p + a, name, b * sizeof(C16));
+	memcpy(p + a, own, b * sizeof(C16));
 	p[a + b] = 0;
 	free(up);
-	free(name);
 	return p;
 }
 
@@ -225,7 +218,7 @@ void addObject_FileInclude(H h, H o) { push(&O(h)->lists[0], O(o)); }
 LINK(ContainedObject, StoredObject, 0)
 
 void add_Collection(H h, H o) { push(&O(h)->lists[0], O(o)); }
-void addCollection_Collection(H h, H c) { for (uint32_t i = 0; i < O(c)->lists[0].n; i++) add_Collection(h, (H)O(c)->lists[0].at[i]); }
+void addCollection_Collection(H h, H c) { append(&O(h)->lists[0], &O(c)->lists[0]); }
 uint32_t getCount_Collection(H h) { return O(h)->lists[0].n; }
 H getAt_Collection(H h, uint32_t i) { return at(&O(h)->lists[0], i); }
 void removeAt_Collection(H h, uint32_t i) { if (i < O(h)->lists[0].n) drop(&O(h)->lists[0], i); }
@@ -233,12 +226,7 @@ void sortNames_Collection(H h)
 {
 	List *l = &O(h)->lists[0];
 	for (uint32_t i = 1; i < l->n; i++)
-		for (uint32_t j = i; j > 0; j--) {
-			C16 *a = str((H)l->at[j - 1], "Name"), *b = str((H)l->at[j], "Name");
-			int after = cmp16(a, b) > 0;
-			free(a);
-			free(b);
-			if (!after) break;
+		for (uint32_t j = i; j > 0 && cmp16(name(l->at[j - 1]), name(l->at[j])) > 0; j--) {
 			Obj *t = l->at[j]; l->at[j] = l->at[j - 1]; l->at[j - 1] = t;
 		}
 }
