@@ -102,8 +102,8 @@ namespace csdb
 			string[] strFiles = files.ToArray();
 			CompilerResults res = codePrivider.CompileAssemblyFromFile( cp, strFiles );
 
-			// Any entry, warning or error, counts as failure, so a warning alone stops the macros
-			// from loading.
+			// Every entry, warning or error, is traced; only errors count as failure, since a
+			// warning still builds the library.
 			if( res.Errors.Count > 0 )
 			{
 				String[] outputStrings = new String[ res.Errors.Count ];
@@ -127,7 +127,7 @@ namespace csdb
 					CSApplication.Trace( s );
 				}
 
-				return false;
+				return !res.Errors.HasErrors;
 			}
 
 
@@ -285,14 +285,14 @@ namespace csdb
 				foreach( DirectoryInfo dInfo in dir.GetDirectories() )
 				{
 					// A folder whose sources changed is rebuilt and reloaded; on failure its
-					// macros are replaced with an empty list.
+					// macros already loaded are kept, else it gets an empty list.
 					if( needsUpdate( dInfo ) )
 					{
 						if( CompileMacroDirectory( dInfo ) )
 						{
 							LoadedMacros[ dInfo.FullName ] = LoadMacros( dInfo );
 						}
-						else
+						else if( !LoadedMacros.ContainsKey( dInfo.FullName ) )
 						{
 							LoadedMacros[ dInfo.FullName ] = new MacroInfo[ 0 ];
 						}

@@ -52,7 +52,7 @@ public class ApplicationTests
 			"}\n" +
 			"public class Failing : MopsMacro\n" +
 			"{\n" +
-			"	public Failing() { Name = \"Failing\"; }\n" +
+			"	public Failing() { int unused = 0; Name = \"Failing\"; }\n" +
 			"	public override void Execute( CSItem selectedItem ) { throw new System.InvalidOperationException(); }\n" +
 			"}\n" );
 		File.WriteAllText( Path.Combine( folder, "Broken", "Broken.cs" ), "public class Broken : csdb.MopsMacro { int }\n" );
@@ -64,6 +64,11 @@ public class ApplicationTests
 		MacroCompiler.ExecuteMacro( "Failing", selected );
 		MacroCompiler.ExecuteMacro( "Add review", selected );
 		Assert.NotNull( selected.findTask( "Review" ) );
+
+		// A rebuild that fails keeps the macros already loaded.
+		File.WriteAllText( Path.Combine( folder, "Planning", "Macros.cs" ), "public class AddReview : csdb.MopsMacro { int }\n" );
+		File.SetLastWriteTime( Path.Combine( folder, "Planning", "Macros.cs" ), DateTime.Now.AddMinutes( 1 ) );
+		Assert.Equal( 2, MacroCompiler.compileMacros( folder ).Length );
 		Directory.Delete( folder, true );
 	}
 }
