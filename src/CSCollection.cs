@@ -16,7 +16,7 @@ namespace csdb
 
         public IEnumerator GetEnumerator()
         {
-            return (IEnumerator)new CollectionEnumerator(this);
+            return new CollectionEnumerator(this);
         }
 
         /// <summary>
@@ -40,7 +40,7 @@ namespace csdb
             return (CSItem)ObjectMapper.createCSObject(CDLLFunctions.getAt_Collection(m_handle, index));
         }
 
-        public void @addCollection(CSCollection pCollection)
+        public void addCollection(CSCollection pCollection)
         {
             CDLLFunctions.addCollection_Collection(m_handle, pCollection.Handle);
         }
@@ -62,25 +62,25 @@ namespace csdb
         /// </summary>
         class CollectionEnumerator : IEnumerator
         {
-            private CSCollection t;
+            private CSCollection collection;
             // Enumerators are positioned before the first element
             // until the first MoveNext() call.
             int position = -1;
 
-            public CollectionEnumerator(CSCollection t)
+            public CollectionEnumerator(CSCollection collection)
             {
-                this.t = t;
+                this.collection = collection;
             }
 
             public bool MoveNext()
             {
                 // This check matters: getCount returns uint, so count minus one on an empty
                 // collection would wrap to the maximum value.
-                if (t.getCount() == 0)
+                if (collection.getCount() == 0)
                     return false;
                 // With a count of 3, position moves through 0, 1 and 2, and the fourth call
                 // returns false.
-                if (position < t.getCount() - 1)
+                if (position < collection.getCount() - 1)
                 {
                     position++;
                     return true;
@@ -99,7 +99,7 @@ namespace csdb
                 {
                     // Reading Current before the first MoveNext casts -1 to uint and passes that
                     // index to the native side.
-                    return t.getAt((uint)position);
+                    return collection.getAt((uint)position);
                 }
             }
 
