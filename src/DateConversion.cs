@@ -35,11 +35,11 @@ namespace csdb
 	/// </summary>
 	internal class CsToC
 	{
-		internal static uint MinutesFromDateTime(DateTime ticks)
+		internal static uint MinutesFromDateTime(DateTime value)
 		{
 			// Fractional minutes are truncated, so 90.9 becomes 90. A date before 1980 gives a
 			// negative double, and casting that to uint does not yield a meaningful count.
-			return (uint)((ticks - new DateTime(1980, 1, 1)).TotalMinutes);
+			return (uint)((value - new DateTime(1980, 1, 1)).TotalMinutes);
 		}
 
 		internal static uint DaysFromDateTime(DateTime value)

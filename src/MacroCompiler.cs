@@ -78,8 +78,8 @@ namespace csdb
 		private static bool CompileMacroDirectory( DirectoryInfo dir )
 		{
 			// Compiles every .cs file in the folder into a single library on disk.
-			CodeDomProvider codePrivider = new CSharpCodeProvider();
-			if( codePrivider == null )
+			CodeDomProvider codeProvider = new CSharpCodeProvider();
+			if( codeProvider == null )
 				return false;
 
 			CompilerParameters cp = new CompilerParameters();
@@ -100,7 +100,7 @@ namespace csdb
 			}
 
 			string[] strFiles = files.ToArray();
-			CompilerResults res = codePrivider.CompileAssemblyFromFile( cp, strFiles );
+			CompilerResults res = codeProvider.CompileAssemblyFromFile( cp, strFiles );
 
 			// Every entry, warning or error, is traced; only errors count as failure, since a
 			// warning still builds the library.
@@ -108,16 +108,16 @@ namespace csdb
 			{
 				String[] outputStrings = new String[ res.Errors.Count ];
 				int i = 0;
-				foreach( CompilerError errors in res.Errors )
+				foreach( CompilerError error in res.Errors )
 				{
-					string str = errors.FileName;
+					string str = error.FileName;
 					str += "(";
-					str += errors.Line;
+					str += error.Line;
 					str += ") : ";
-					str += errors.IsWarning ? "warning " : "error ";
-					str += errors.ErrorNumber;
+					str += error.IsWarning ? "warning " : "error ";
+					str += error.ErrorNumber;
 					str += " : ";
-					str += errors.ErrorText;
+					str += error.ErrorText;
 
 					outputStrings[ i++ ] = str;
 				}
